@@ -1,4 +1,3 @@
-using System.Runtime;
 using System.Windows;
 
 namespace Random_Assignment

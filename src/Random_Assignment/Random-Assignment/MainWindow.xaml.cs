@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -31,7 +30,7 @@ namespace Random_Assignment
         /// </summary>
         /// <param name="sender">textBox.</param>
         /// <param name="e">Event: key down.</param>
-        private void textBox_KeyPress(object sender, System.Windows.Input.KeyEventArgs e)
+        private void textBox_KeyPress(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
                 this.addToList();
